@@ -164,8 +164,6 @@ namespace UnityEngine
 		public float x, y;
 
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
-
-		public override string ToString () => "(" + x + ", " + y + ")";
 	}
 
 	public struct Vector3
@@ -176,8 +174,6 @@ namespace UnityEngine
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-
-		public override string ToString () => "(" + x + ", " + y + ", " + z + ")";
 	}
 
 	public struct Quaternion
