@@ -188,8 +188,11 @@ public class GameMenu : MonoBehaviour
 		Time.timeScale = 0f;
 		gameOverPanel.SetActive(true);
 		// Game over freezes time outright, so the fade relies on ignoring time scale.
-		gameOverPanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		gameOverPanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in gameOverPanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 	}
 
 	public void HideContinueButton()
@@ -310,8 +313,11 @@ public class GameMenu : MonoBehaviour
 		Time.timeScale = 0f;
 		// Snapping alpha to 0 first makes the next call fade in from invisible rather than from
 		// whatever alpha was left behind.
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in pausePanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 		// A zero timeScale would make WaitForSeconds never finish, so time is briefly run at 0.001
 		// to let the coroutine resume.
 		Time.timeScale = 0.001f;		
@@ -343,8 +349,11 @@ public class GameMenu : MonoBehaviour
 		}
 
 		settingsPanel.SetActive(true);
-		settingsPanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		settingsPanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in settingsPanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 		Time.timeScale = 0.001f;		
 		yield return new WaitForSeconds(0.35f*Time.timeScale);
 		Time.timeScale = 0f;
@@ -361,8 +370,11 @@ public class GameMenu : MonoBehaviour
 		}
 
 		pausePanel.SetActive(true);
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in pausePanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 		Time.timeScale = 0.001f;		
 		yield return new WaitForSeconds(0.35f*Time.timeScale);
 		Time.timeScale = 0f;
@@ -377,8 +389,11 @@ public class GameMenu : MonoBehaviour
 		}
 
 		shopPanel.SetActive(true);
-		shopPanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		shopPanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in shopPanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 		Time.timeScale = 0.001f;		
 		yield return new WaitForSeconds(0.35f*Time.timeScale);
 		Time.timeScale = 0f;
@@ -393,8 +408,11 @@ public class GameMenu : MonoBehaviour
 		}
 
 		pausePanel.SetActive(true);
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, true);
-		pausePanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, true);
+		foreach (Graphic i in pausePanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, true);
+			i.CrossFadeAlpha(1f, 0.35f, true);
+		}
 		Time.timeScale = 0.001f;		
 		yield return new WaitForSeconds(0.35f*Time.timeScale);
 		Time.timeScale = 0f;

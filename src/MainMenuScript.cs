@@ -175,8 +175,11 @@ public class MainMenuScript : MonoBehaviour {
 			i.CrossFadeAlpha(0f, 0.35f, false);
 		}
 		panelMain.SetActive(true);
-		panelMain.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, false);
-		panelMain.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, false);
+		foreach (Graphic i in panelMain.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, false);
+			i.CrossFadeAlpha(1f, 0.35f, false);
+		}
 		yield return new WaitForSeconds(0.35f);
 		currentPanel.SetActive(false);	
 	}
@@ -187,8 +190,11 @@ public class MainMenuScript : MonoBehaviour {
 			i.CrossFadeAlpha(0f, 0.35f, false);
 		}
 		currentPanel.SetActive(true);
-		currentPanel.GetComponent<Graphic>().CrossFadeAlpha(0f, 0f, false);
-		currentPanel.GetComponent<Graphic>().CrossFadeAlpha(1f, 0.35f, false);
+		foreach (Graphic i in currentPanel.GetComponentsInChildren<Graphic>())
+		{
+			i.CrossFadeAlpha(0f, 0f, false);
+			i.CrossFadeAlpha(1f, 0.35f, false);
+		}
 		yield return new WaitForSeconds(0.35f);
 		panelMain.SetActive(false);	
 	}

@@ -44,6 +44,8 @@ public class LevelTests
 		Play.Do("click GameMenu ResumeGame", "wait 0.5");
 		Assert.False(Play.Active("PausePanel"));
 		Assert.Equal((1f, 0.7f), (Time.timeScale, AudioListener.volume));
+		Play.Do("click GameMenu ShowPausePanel", "wait 0.5");
+		Assert.Equal(1f, Play.Obj("aBtnResume").GetComponent<Graphic>().alpha);
 	}
 
 	[Fact]
@@ -67,6 +69,9 @@ public class LevelTests
 		Assert.Equal((25f, 0.4f), (Play.PrefFloat("RotateSpeed"), Play.PrefFloat("AudioVolume")));
 		Assert.True(Play.Active("PausePanel"));
 		Assert.False(Play.Active("SettingsPanel"));
+		Assert.Equal(1f, Play.Obj("aBtnResume").GetComponent<Graphic>().alpha);
+		Play.Do("click GameMenu ShowSettingsPanel", "wait 0.5");
+		Assert.Equal(1f, Play.Obj("mTextCamera").GetComponent<Graphic>().alpha);
 	}
 
 	[Fact]
@@ -75,9 +80,11 @@ public class LevelTests
 		Play.Boot();
 		Play.Do("load Scene_01", "click GameMenu ShowPausePanel", "wait 0.5",
 			"click GameMenu ShowSettingsPanel", "wait 0.5", "click GameMenu HideSettingsPanel", "wait 0.5",
-			"click GameMenu ShowShopPanel", "wait 0.5", "click GameMenu HideShopPanel", "wait 0.5",
-			"click GameMenu ShowShopPanel", "wait 0.5");
+			"click GameMenu ShowShopPanel", "wait 0.5", "click GameMenu HideShopPanel", "wait 0.5");
+		Assert.Equal(1f, Play.Obj("aBtnResume").GetComponent<Graphic>().alpha);
+		Play.Do("click GameMenu ShowShopPanel", "wait 0.5");
 		Assert.Equal(1f, Play.Obj("PanelShop").GetComponent<Graphic>().alpha);
+		Assert.Equal(1f, Play.Obj("BtnNoAds").GetComponent<Graphic>().alpha);
 		Assert.Equal(0f, Menu.settingsPanel.GetComponent<Graphic>().alpha);
 	}
 
@@ -96,6 +103,8 @@ public class LevelTests
 		Assert.False(Play.Active("GameOverPanel"));
 		Play.Do("click GameMenu HideContinueButton");
 		Assert.False(Menu.continueButton.activeSelf);
+		Play.Do("click FPSPlayer ApplyDamage 100");
+		Assert.Equal(1f, Play.Obj("aBtnTryAgain").GetComponent<Graphic>().alpha);
 	}
 
 	[Fact]

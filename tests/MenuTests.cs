@@ -109,6 +109,9 @@ public class MenuTests
 		Assert.Equal(1, Play.Printed("Scene Scene_MainMenu loaded"));
 		Assert.True(Play.Active("PanelMain"));
 		Assert.False(Play.Active("PanelSettings"));
+		Assert.Equal(1f, Play.Obj("mBtnNewGame").GetComponent<Graphic>().alpha);
+		Play.Do("click MainMenu BtnSettings", "wait 0.4");
+		Assert.Equal(1f, Play.Obj("mTextCamera").GetComponent<Graphic>().alpha);
 	}
 
 	[Fact]
