@@ -1,15 +1,10 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Maps a UI object name to rich-text markup for each language; unknown keys come back unchanged.
 /// </summary>
 public static class LocalizationDb
 {
-  static Dictionary<string, int> acc;
-  static Dictionary<string, int> acd;
-  static Dictionary<string, int> ace;
-
   public static string Eng (string s)
   {
     switch (s) {
@@ -268,15 +263,13 @@ public static class LocalizationDb
   static string SetLocalizationString (string s1, int size1)
   {
     // Unity rich-text size tag, e.g. ("EXIT", 30) gives "<size=30>EXIT</size>".
-    string s = "<size=" + size1.ToString () + ">" + s1 + "</size>";
-    return s;
+    return "<size=" + size1.ToString () + ">" + s1 + "</size>";
   }
 
   static string SetLocalizationString (string s1, int size1, string s2, int size2)
   {
     // Two lines at separate sizes, e.g. ("GAME", 30, "LANGUAGE", 16) gives
     // "<size=30>GAME</size>\n<size=16>LANGUAGE</size>".
-    string s = "<size=" + size1.ToString () + ">" + s1 + "</size>\n<size=" + size2.ToString () + ">" + s2 + "</size>";
-    return s;
+    return "<size=" + size1.ToString () + ">" + s1 + "</size>\n<size=" + size2.ToString () + ">" + s2 + "</size>";
   }
 }
