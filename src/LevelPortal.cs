@@ -32,8 +32,7 @@ public class LevelPortal : MonoBehaviour
     gameMode = PlayerPrefs.GetInt ("mode", 0);
     // When the bullets flag is 1, every ammo pickup in the scene is removed.
     if (PlayerPrefs.GetInt ("bullets", 0) == 1) {
-      GameObject[] o = GameObject.FindGameObjectsWithTag ("ammo");
-      foreach (GameObject i in o) {
+      foreach (GameObject i in GameObject.FindGameObjectsWithTag ("ammo")) {
         Destroy (i);
       }
     }
@@ -89,39 +88,39 @@ public class LevelPortal : MonoBehaviour
 
     if (pistolet >= 0) {
       wList.Add (awList [2]);
-      int g = awList [2].GetComponent<WeaponController> ().bulletsClip;
+      int bulletsClip = awList [2].GetComponent<WeaponController> ().bulletsClip;
       // Saved total ammo is split into clip and reserve. With clip 12 and 30 saved, the clip gets
       // 12 and reserve 18; with 5 saved, the clip gets 5 and reserve 0.
-      if (pistolet <= g) {
+      if (pistolet <= bulletsClip) {
         awList [2].GetComponent<WeaponController> ()._bullets = pistolet;
         awList [2].GetComponent<WeaponController> ().bullets = 0;
       } else {
-        awList [2].GetComponent<WeaponController> ()._bullets = g;
-        awList [2].GetComponent<WeaponController> ().bullets = pistolet - g;
+        awList [2].GetComponent<WeaponController> ()._bullets = bulletsClip;
+        awList [2].GetComponent<WeaponController> ().bullets = pistolet - bulletsClip;
       }
     }
 
     if (avtomat >= 0) {
       wList.Add (awList [3]);
-      int g = awList [3].GetComponent<WeaponController> ().bulletsClip;
-      if (avtomat <= g) {
+      int bulletsClip = awList [3].GetComponent<WeaponController> ().bulletsClip;
+      if (avtomat <= bulletsClip) {
         awList [3].GetComponent<WeaponController> ()._bullets = avtomat;
         awList [3].GetComponent<WeaponController> ().bullets = 0;
       } else {
-        awList [3].GetComponent<WeaponController> ()._bullets = g;
-        awList [3].GetComponent<WeaponController> ().bullets = avtomat - g;
+        awList [3].GetComponent<WeaponController> ()._bullets = bulletsClip;
+        awList [3].GetComponent<WeaponController> ().bullets = avtomat - bulletsClip;
       }
     }
 
     if (karabin >= 0) {
       wList.Add (awList [4]);
-      int g = awList [4].GetComponent<WeaponController> ().bulletsClip;
-      if (karabin <= g) {
+      int bulletsClip = awList [4].GetComponent<WeaponController> ().bulletsClip;
+      if (karabin <= bulletsClip) {
         awList [4].GetComponent<WeaponController> ()._bullets = karabin;
         awList [4].GetComponent<WeaponController> ().bullets = 0;
       } else {
-        awList [4].GetComponent<WeaponController> ()._bullets = g;
-        awList [4].GetComponent<WeaponController> ().bullets = karabin - g;
+        awList [4].GetComponent<WeaponController> ()._bullets = bulletsClip;
+        awList [4].GetComponent<WeaponController> ().bullets = karabin - bulletsClip;
       }
     }
 
